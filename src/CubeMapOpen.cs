@@ -199,7 +199,7 @@ public class CubeMapOpen : MonoBehaviour {
         //位移
         //x: 向左到右。[-guihuaWidth, xend];
         float minmove = -guihuaWidth * offsetX;
-        float maxmove = scrSize.x * 0.5f - minmove;
+        float maxmove = scrSize.x * 0.5f + minmove;
         // The clamp keeps maxmove between minmove and 0, so the right edge never goes past 0 and
         // the range is never inverted.
         maxmove = Mathf.Clamp(maxmove, minmove, 0);

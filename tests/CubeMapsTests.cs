@@ -73,6 +73,12 @@ public class CubeMapsTests
         net.MoveEvent(new Vector2(100000, -100000));
         Assert.Equal(0f, net.transform.localPosition.x);
         Assert.Equal(0f, net.transform.localPosition.y);
+
+        // A zoomed net wider than half the screen stops short of 0 on the right.
+        net.OpenMapType = 11;
+        net.ScaleEvent(100);
+        net.MoveEvent(new Vector2(100000, 0));
+        Assert.Equal(10.8f * 0.5f - 0.8f * 5 * 1.6f, net.transform.localPosition.x, 4);
     }
 
     [Fact]
