@@ -57,7 +57,7 @@ public class CubeMapOpen : MonoBehaviour {
         Vector2 scrSize = new Vector2(Screen.width, Screen.height) * 0.01f;
 
         // xAngle, yAngle, zAngle
-        XXX[] positions = new XXX[6];
+        PlanePosition[] positions = new PlanePosition[6];
         int[,] pano = ProjektMetrics.GetPanorama(openmaptype, out positions);
 
         float size = 1.0f;
@@ -76,7 +76,7 @@ public class CubeMapOpen : MonoBehaviour {
                 // The current < 6 guard stops the loop from reading past the six layout entries if
                 // the pattern marks more than six cells.
                 if (pano[j, i] == 1 && current < 6) {
-                    XXX pos = positions[current];
+                    PlanePosition pos = positions[current];
                     SinglePlane target = planeDict[pos.planeIndex];
 
                     int planeindex = target.PlaneIndex;

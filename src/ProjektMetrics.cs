@@ -26,26 +26,26 @@ public static class ProjektMetrics
     /// on the cube, so it faces the camera as the front does; the z angle turns it counter-clockwise
     /// within the net, so that the net folds back into the cube. The front sits upright.
     /// </summary>
-    private static readonly XXX[][] faces =
+    private static readonly PlanePosition[][] faces =
     {
-        new[] { new XXX(5, -90, 0, 0), new XXX(4, 0, -90, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 0) },
-        new[] { new XXX(5, -90, 0, 90), new XXX(4, 0, -90, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, -90) },
-        new[] { new XXX(5, -90, 0, 90), new XXX(4, 0, -90, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 0) },
-        new[] { new XXX(5, -90, 0, 90), new XXX(4, 0, -90, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 90) },
-        new[] { new XXX(5, -90, 0, 90), new XXX(4, 0, -90, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 180) },
-        new[] { new XXX(5, -90, 0, 0), new XXX(4, 0, -90, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 90) },
-        new[] { new XXX(4, 0, -90, -90), new XXX(5, -90, 0, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 0) },
-        new[] { new XXX(4, 0, -90, -90), new XXX(5, -90, 0, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 90) },
-        new[] { new XXX(4, 0, -90, -90), new XXX(5, -90, 0, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0), new XXX(6, 90, 0, 180) },
-        new[] { new XXX(4, 0, -90, -90), new XXX(5, -90, 0, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(6, 90, 0, 90), new XXX(3, 0, 180, -90) },
-        new[] { new XXX(6, 90, 0, 180), new XXX(4, 0, -90, -90), new XXX(5, -90, 0, 0), new XXX(1, 0, 0, 0), new XXX(2, 0, 90, 0), new XXX(3, 0, 180, 0) },
+        new[] { new PlanePosition(5, -90, 0, 0), new PlanePosition(4, 0, -90, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 0) },
+        new[] { new PlanePosition(5, -90, 0, 90), new PlanePosition(4, 0, -90, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, -90) },
+        new[] { new PlanePosition(5, -90, 0, 90), new PlanePosition(4, 0, -90, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 0) },
+        new[] { new PlanePosition(5, -90, 0, 90), new PlanePosition(4, 0, -90, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 90) },
+        new[] { new PlanePosition(5, -90, 0, 90), new PlanePosition(4, 0, -90, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 180) },
+        new[] { new PlanePosition(5, -90, 0, 0), new PlanePosition(4, 0, -90, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 90) },
+        new[] { new PlanePosition(4, 0, -90, -90), new PlanePosition(5, -90, 0, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 0) },
+        new[] { new PlanePosition(4, 0, -90, -90), new PlanePosition(5, -90, 0, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 90) },
+        new[] { new PlanePosition(4, 0, -90, -90), new PlanePosition(5, -90, 0, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0), new PlanePosition(6, 90, 0, 180) },
+        new[] { new PlanePosition(4, 0, -90, -90), new PlanePosition(5, -90, 0, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(6, 90, 0, 90), new PlanePosition(3, 0, 180, -90) },
+        new[] { new PlanePosition(6, 90, 0, 180), new PlanePosition(4, 0, -90, -90), new PlanePosition(5, -90, 0, 0), new PlanePosition(1, 0, 0, 0), new PlanePosition(2, 0, 90, 0), new PlanePosition(3, 0, 180, 0) },
     };
 
     /// <summary>
     /// Returns the net of style type as pano[row, column], 1 at its six faces, and those faces in
     /// reading order.
     /// </summary>
-    public static int[,] GetPanorama(int type, out XXX[] positions)
+    public static int[,] GetPanorama(int type, out PlanePosition[] positions)
     {
         string[] net = nets[type - 1];
         int[,] pano = new int[3, 5];
