@@ -58,7 +58,7 @@ public class CubeMapOpen : MonoBehaviour {
 
         // xAngle, yAngle, zAngle
         PlanePosition[] positions = new PlanePosition[6];
-        int[,] pano = ProjektMetrics.GetPanorama(openmaptype, out positions);
+        int[,] pano = CubeNets.GetPanorama(openmaptype, out positions);
 
         float size = 1.0f;
         float right = size * 0.5f;

@@ -1,7 +1,7 @@
 /// <summary>
 /// The eleven nets of the cube, one for each open map style from 1 to 11.
 /// </summary>
-public static class ProjektMetrics
+public static class CubeNets
 {
     /// <summary>
     /// Each net on a grid of 3 rows by 5 columns, rows from the top: '#' marks a face.
