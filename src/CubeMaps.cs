@@ -42,15 +42,15 @@ public class CubeMaps : MonoBehaviour
     {
         // This creates exactly six faces. PlaneIndex is 1-based (1..6) because the level tables
         // and RandomMap address faces by that number.
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < size; i++)
         {
-            SinglePlane plie = Instantiate(singlePlanePrefab, transform);
-            plie.gameControl = gameControl;
-            plie.PlaneIndex = i + 1;
+            SinglePlane plane = Instantiate(singlePlanePrefab, transform);
+            plane.gameControl = gameControl;
+            plane.PlaneIndex = i + 1;
             // Cells are built before the face is stored, so every slot holds a face that already
             // has cells.
-            plie.addMapCell();
-            planeArr[i] = plie;
+            plane.addMapCell();
+            planeArr[i] = plane;
         }
         // 前（根据面朝向变换）
         planeArr[0].transform.localPosition = new Vector3(0, 0, -0.5f);
@@ -84,7 +84,7 @@ public class CubeMaps : MonoBehaviour
     {
         SinglePlane[] planes = new SinglePlane[size];
         // 复制元素
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < size; i++)
         {
             planes[i] = Instantiate(planeArr[i], parent);
             // PlaneIndex is copied explicitly so the clone keeps the same 1-based face number.
@@ -592,11 +592,11 @@ public class CubeMaps : MonoBehaviour
         public int planeIndex;
         public int cellIndex;
         public CellType cellType;
-        public ConfigInfo(int _p1, int _p2, CellType type)
+        public ConfigInfo(int planeIndex, int cellIndex, CellType cellType)
         {
-            planeIndex = _p1;
-            cellIndex = _p2;
-            cellType = type;
+            this.planeIndex = planeIndex;
+            this.cellIndex = cellIndex;
+            this.cellType = cellType;
         }
     }
 
@@ -615,7 +615,7 @@ public class CubeMaps : MonoBehaviour
 
         UnityEngine.Random.InitState(passIdNum);
         // 复合
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < size; i++)
         {
             SinglePlane plane = planeArr[i];
             // Each face gets 1 to 5 white placements, starting from a cell in 1..16.
@@ -634,16 +634,16 @@ public class CubeMaps : MonoBehaviour
         // 开启区都是白色
         {   
             // This draws face 1..6, since the upper bound is exclusive.
-            int plannIndex = UnityEngine.Random.Range(1, 7);
-            plannIndex = UnityEngine.Mathf.Clamp(plannIndex, 1, 6);
+            int planeIndex = UnityEngine.Random.Range(1, 7);
+            planeIndex = UnityEngine.Mathf.Clamp(planeIndex, 1, 6);
             // The black cell count is 2..9.
             var count = UnityEngine.Random.Range(2, 10);
 
             // This yields 1..7, and the clamp folds 7 into 6. For example, face 3 with a draw of 4
-            // gives 7 % 7 + 1 = 1. It may equal plannIndex, in which case that face gets both the
+            // gives 7 % 7 + 1 = 1. It may equal planeIndex, in which case that face gets both the
             // shuffled blacks and the two extra blacks.
-            int plannIndex2 = (plannIndex + UnityEngine.Random.Range(0, 7)) % 7 + 1;
-            plannIndex2 = UnityEngine.Mathf.Clamp(plannIndex2, 1, 6);
+            int planeIndex2 = (planeIndex + UnityEngine.Random.Range(0, 7)) % 7 + 1;
+            planeIndex2 = UnityEngine.Mathf.Clamp(planeIndex2, 1, 6);
 
             // seq falls in 1..9 and seq2 in 10..15, so the two extra black cells are always
             // different cells.
@@ -672,12 +672,12 @@ public class CubeMaps : MonoBehaviour
                 var index = UnityEngine.Random.Range(i, 16);
                 SwapArr(i, index, arr);
             }
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < size; i++)
             {
                 SinglePlane plane = planeArr[i];
                 var trueIndex = plane.PlaneIndex;
                 // This matches on the 1-based PlaneIndex set in InitInfo, not on the array slot.
-                if (trueIndex == plannIndex)
+                if (trueIndex == planeIndex)
                 {
                     for (int j = 0; j < 16; j ++)
                     {
@@ -689,7 +689,7 @@ public class CubeMaps : MonoBehaviour
                         }
                     }
                 }
-                if (trueIndex == plannIndex2)
+                if (trueIndex == planeIndex2)
                 {
                     plane.SetMapCellInfo(seq, type_6, true);
                     plane.SetMapCellInfo(seq2, type_6, true);
