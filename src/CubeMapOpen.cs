@@ -54,15 +54,13 @@ public class CubeMapOpen : MonoBehaviour {
             item.transform.localEulerAngles = item.oldLocalEulerAngles;
         }
 
-        Vector2 scrSize = new Vector2(Screen.width, Screen.height) * 0.01f;
-
         // xAngle, yAngle, zAngle
-        PlanePosition[] positions = new PlanePosition[6];
+        PlanePosition[] positions;
         int[,] pano = CubeNets.GetPanorama(openmaptype, out positions);
 
-        float size = 1.0f;
-        float right = size * 0.5f;
-        float left = -size * 0.5f;
+        float planeSize = 1.0f;
+        float right = planeSize * 0.5f;
+        float left = -planeSize * 0.5f;
 
         int current = 0;
 
@@ -73,18 +71,16 @@ public class CubeMapOpen : MonoBehaviour {
         for (int j = 0; j < 3; ++j) {
             //横向
             for (int i = 0; i < 5; ++i) {
-                // The current < 6 guard stops the loop from reading past the six layout entries if
-                // the pattern marks more than six cells.
-                if (pano[j, i] == 1 && current < 6) {
+                // The current < size guard stops the loop from reading past the six layout entries
+                // if the pattern marks more than six cells.
+                if (pano[j, i] == 1 && current < size) {
                     PlanePosition pos = positions[current];
                     SinglePlane target = planeDict[pos.planeIndex];
 
-                    int planeindex = target.PlaneIndex;
-
-                    float cellX = right + i * size;
+                    float cellX = right + i * planeSize;
                     // Grid rows are laid out downward, so each row j moves the face one unit lower
                     // in local y.
-                    float cellY = left - j * size;
+                    float cellY = left - j * planeSize;
 
                     target.transform.localPosition = new Vector3(cellX, cellY, 0);
                     float oldX = target.oldLocalEulerAngles.x;
@@ -108,8 +104,8 @@ public class CubeMapOpen : MonoBehaviour {
             float singleWidth, singleHeight;
             // The map size counts from grid cell 0 to the furthest used cell. For example, a
             // highest used column of 3 gives a width of 4.
-            curMapWidth = singleWidth = (maxUsedGridX + 1) * size;
-            curMapHeight = singleHeight = (maxUsedGridY + 1) * size;
+            curMapWidth = singleWidth = (maxUsedGridX + 1) * planeSize;
+            curMapHeight = singleHeight = (maxUsedGridY + 1) * planeSize;
 
             Vector3 result = Vector3.zero;
             result.y = startY0;
@@ -191,14 +187,13 @@ public class CubeMapOpen : MonoBehaviour {
         //横向，纵向的尺寸。
         float scalex = transform.localScale.x;
 
-        float guihuaWidth = (curMapWidth * scalex);
-        float guihuaHeight = (curMapHeight * scalex);
+        float scaledWidth = curMapWidth * scalex;
 
         float offsetX = 0.8f;
 
         //位移
-        //x: 向左到右。[-guihuaWidth, xend];
-        float minmove = -guihuaWidth * offsetX;
+        //x: 向左到右。[-scaledWidth, xend];
+        float minmove = -scaledWidth * offsetX;
         float maxmove = scrSize.x * 0.5f + minmove;
         // The clamp keeps maxmove between minmove and 0, so the right edge never goes past 0 and
         // the range is never inverted.
@@ -209,11 +204,11 @@ public class CubeMapOpen : MonoBehaviour {
         float ymax = startY0 + 1;
 
         Vector3 result = transform.localPosition;
-        float scaleB = 0.01f;
+        float dragScale = 0.01f;
         // Drag distances are scaled by 0.01, the same factor used to turn screen pixels into
         // units.
-        result.x = Mathf.Clamp(result.x + dis.x * scaleB, minmove, maxmove);
-        result.y = Mathf.Clamp(result.y + dis.y * scaleB, ymin, ymax);
+        result.x = Mathf.Clamp(result.x + dis.x * dragScale, minmove, maxmove);
+        result.y = Mathf.Clamp(result.y + dis.y * dragScale, ymin, ymax);
         transform.localPosition = result;
     }
 }
